@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using R102S_UHF_Reader.model;
 using R102S_UHF_Reader.utils;
-using R102S_UHF_Reader.socket;
 using System;
 using System.Collections.Generic;
 using System.Linq;
