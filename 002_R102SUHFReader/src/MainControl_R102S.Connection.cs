@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO.Ports;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -244,6 +246,25 @@ namespace R102S_UHF_Reader
             foreach (string frame in frames)
             {
                 ReceiveScanData(frame);
+            }
+        }
+
+        /// <summary>
+        /// 接收线程加入标签后计数器大于0，在UI线程重新显示标签列表
+        /// </summary>
+        private void timerRefresh_Tick(object sender, EventArgs e)
+        {
+            if (needRefresh_readWriteTags > 0)
+            {
+                needRefresh_readWriteTags = 0;
+                dataGridView_readWriteTags.DataSource = new BindingList<SearchCardResponseData>(list_readWriteTags);
+            }
+            if (needRefresh_autoModeTags > 0)
+            {
+                needRefresh_autoModeTags = 0;
+                dataGridView_autoReadTags.DataSource = new BindingList<SearchCardResponseData>(list_autoModeTags);
+                lblAuto_tagsCount.Text = list_autoModeTags.Count + "";
+                lblAuto_freq.Text = list_autoModeTags.ToArray().Sum(t => t.count) + "";
             }
         }
 

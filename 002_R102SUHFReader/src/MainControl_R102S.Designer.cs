@@ -175,6 +175,7 @@ namespace R102S_UHF_Reader
             this.label46 = new System.Windows.Forms.Label();
             this.lblAuto_freq = new System.Windows.Forms.Label();
             this.dataGridView_autoReadTags = new System.Windows.Forms.DataGridView();
+            this.timerRefresh = new System.Windows.Forms.Timer(this.components);
             this.tabControlMain.SuspendLayout();
             this.tabPageConnect.SuspendLayout();
             this.tabPageReadWrite.SuspendLayout();
@@ -1649,6 +1650,12 @@ namespace R102S_UHF_Reader
             this.dataGridView_autoReadTags.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView_autoReadTags.Size = new System.Drawing.Size(966, 440);
             // 
+            // timerRefresh
+            // 
+            this.timerRefresh.Enabled = true;
+            this.timerRefresh.Interval = 300;
+            this.timerRefresh.Tick += new System.EventHandler(this.timerRefresh_Tick);
+            // 
             // MainControl_R102S
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -1860,5 +1867,6 @@ namespace R102S_UHF_Reader
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.Label lblAuto_freq;
         private System.Windows.Forms.DataGridView dataGridView_autoReadTags;
+        private System.Windows.Forms.Timer timerRefresh;
     }
 }

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -52,7 +53,8 @@ namespace R102S_UHF_Reader.Tests
         /// <summary>How many requests with this code the reader has received.</summary>
         public int Requests(int code)
         {
-            lock (lines) return lines.Count(l => l.Contains(" request: {\"code\":" + code + ",") || l.EndsWith(" request: {\"code\":" + code + "}"));
+            Regex request = new Regex(" request: .*\"code\":" + code + "[,}]");
+            lock (lines) return lines.Count(l => request.IsMatch(l));
         }
 
         public void Dispose()
