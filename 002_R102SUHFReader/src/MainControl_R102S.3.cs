@@ -246,12 +246,12 @@ namespace R102S_UHF_Reader
 
                     if (SocketWatch == null)
                     {
-                        // The socket is InterNetwork (IPv4). The host must be an address of this
-                        // machine, otherwise Bind throws and the catch below shows the local-IP
-                        // hint.
+                        // The socket's address family follows the host (IPv4 or IPv6). The host must
+                        // be an address of this machine, otherwise Bind throws and the catch below
+                        // shows the local-IP hint.
                         IPAddress ip = IPAddress.Parse(host);
                         IPEndPoint point = new IPEndPoint(ip, int.Parse(port));
-                        SocketWatch = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        SocketWatch = new Socket(ip.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                         // ReuseAddress lets the port be bound again soon after a previous listener
                         // on it was closed.
                         SocketWatch.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
