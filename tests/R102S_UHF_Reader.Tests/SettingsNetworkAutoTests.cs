@@ -16,9 +16,8 @@ namespace R102S_UHF_Reader.Tests
 
         static void ReadSettings(App app)
         {
-            app.Set("txt_firmver", "");
             app.Click("btnReadSettings");
-            App.Assert(app.WaitUntil(() => app.Get<TextBox>("txt_firmver").Text != ""), "settings read");
+            App.Assert(app.WaitUntil(() => app.Status == "读取配置成功"), "settings read");
         }
 
         static int FreePort()
