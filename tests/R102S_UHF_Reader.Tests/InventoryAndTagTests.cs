@@ -76,7 +76,7 @@ namespace R102S_UHF_Reader.Tests
             using (App app = StartApp(reader))
             {
                 app.Click("btnContinuousSearch");
-                App.Assert(app.WaitUntil(() => Rows(app).Length == 2 && Rows(app)[0].EndsWith(" 3")), "counts grow");
+                App.Assert(app.WaitUntil(() => Rows(app).Length == 2 && Rows(app).All(r => int.Parse(r.Split(' ')[3]) >= 3)), "counts grow");
                 Assert.False(app.Get<Button>("btnSingleSearch").Enabled);
                 Assert.False(new[] { "groupBoxFilter", "groupBoxReadWrite", "groupBoxLock", "groupBoxKill" }.Any(g => app.Get<GroupBox>(g).Enabled));
 
