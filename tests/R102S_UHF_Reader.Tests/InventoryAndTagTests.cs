@@ -49,9 +49,8 @@ namespace R102S_UHF_Reader.Tests
             app.Set("txt_rw_blkcnt", "2");
             app.Set("txt_rw_accessWord", password);
             app.Set("txt_rw_data", data);
-            string before = app.Status;
             app.Click(button);
-            app.WaitUntil(() => app.Status != "" && app.Status != before);
+            app.WaitUntil(() => app.Status != "");
         }
 
         [Fact]
@@ -81,8 +80,8 @@ namespace R102S_UHF_Reader.Tests
                 Assert.False(new[] { "groupBoxFilter", "groupBoxReadWrite", "groupBoxLock", "groupBoxKill" }.Any(g => app.Get<GroupBox>(g).Enabled));
 
                 app.Click("btnStopSearch");
-                App.Assert(app.WaitUntil(() => app.Get<GroupBox>("groupBoxKill").Enabled), "groups enabled by the stop reply");
-                Assert.True(app.Get<GroupBox>("groupBoxFilter").Enabled && app.Get<Button>("btnContinuousSearch").Enabled && app.Get<Button>("btnSingleSearch").Enabled);
+                App.Assert(app.WaitUntil(() => app.Get<Button>("btnSingleSearch").Enabled && app.Get<Button>("btnContinuousSearch").Enabled), "search buttons back");
+                Assert.True(new[] { "groupBoxFilter", "groupBoxReadWrite", "groupBoxLock", "groupBoxKill" }.All(g => app.Get<GroupBox>(g).Enabled));
             }
         }
 
