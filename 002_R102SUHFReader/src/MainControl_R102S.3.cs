@@ -316,9 +316,9 @@ namespace R102S_UHF_Reader
         private void recieveDataFromClient(object socket)
         {
             Socket skt = socket as Socket;
-            // The key is captured up front because RemoteEndPoint cannot be read once the socket
-            // is closed. The same key is used to remove the entry on exit.
-            string clientKeyRemote = skt.RemoteEndPoint.ToString();
+            // The key is the one WatchConnecting stored the socket under, because RemoteEndPoint
+            // cannot be read once the socket is closed. The same key is used to remove the entry on exit.
+            string clientKeyRemote = ClientConnectionItems.FirstOrDefault(c => c.Value == skt).Key;
             while (EnableSocketWatch)
             {
                 // Each Receive result is passed on by itself. Nothing is carried over between

@@ -226,7 +226,6 @@ namespace R102S_UHF_Reader.Tests
                 SetAuto(app, "rdbAuto_tcpIp", "127.0.0.1", port);
                 Assert.Equal(2, reader.Requests(2003));
                 App.Assert(Listening("127.0.0.1", port), "listening");
-                app.Pump(300);
             }
         }
 
