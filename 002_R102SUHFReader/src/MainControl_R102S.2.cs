@@ -655,7 +655,7 @@ namespace R102S_UHF_Reader
             {
                 if (this.list_readWriteTags != null)
                 {
-                    this.list_readWriteTags.Clear();
+                    lock (this.list_readWriteTags) this.list_readWriteTags.Clear();
                 }
                 // The grid is rebound to a new BindingList over the same list, so it shows the
                 // emptied list. If list_readWriteTags is null, the BindingList constructor throws

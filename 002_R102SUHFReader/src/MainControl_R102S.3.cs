@@ -304,7 +304,9 @@ namespace R102S_UHF_Reader
                     return;
                 }
                 string connKey = connection.RemoteEndPoint.ToString();
-                ClientConnectionItems.Add(connKey, connection);//将与客户端连接的 套接字 对象添加到集合中
+                // The client threads and CloseAutoSocketService use the same collection, so each
+                // reads or changes it under a lock on it.
+                lock (ClientConnectionItems) ClientConnectionItems.Add(connKey, connection);//将与客户端连接的 套接字 对象添加到集合中
                 //不停的接收客户端发来的消息
                 Thread thrClient = new Thread(new ParameterizedThreadStart(recieveDataFromClient));
                 // Each client gets its own background thread, so open clients do not keep the
@@ -318,11 +320,13 @@ namespace R102S_UHF_Reader
             Socket skt = socket as Socket;
             // The key is the one WatchConnecting stored the socket under, because RemoteEndPoint
             // cannot be read once the socket is closed. The same key is used to remove the entry on exit.
-            string clientKeyRemote = ClientConnectionItems.FirstOrDefault(c => c.Value == skt).Key;
+            string clientKeyRemote;
+            lock (ClientConnectionItems) clientKeyRemote = ClientConnectionItems.FirstOrDefault(c => c.Value == skt).Key;
+            // What each Receive brings is added here. Every complete frame in it is handled, and
+            // the bytes after the last '$' wait for the next read.
+            List<byte> received = new List<byte>();
             while (EnableSocketWatch)
             {
-                // Each Receive result is passed on by itself. Nothing is carried over between
-                // reads.
                 byte[] buffer = new byte[1024 * 1024];//客户端连接服务器成功后，服务器接收客户端发送的消息
                 try
                 {
@@ -334,21 +338,24 @@ namespace R102S_UHF_Reader
                         // removed and this thread ends.
                         if (r > 0)
                         {
-                            checkDataAndHandle(buffer.ToList());//处理接收的数据
+                            received.AddRange(buffer.Take(r));
+                            while (checkDataAndHandle(received)) ;//处理接收的数据
                         }
                         else
                         {
                             //客户端已关闭连接
-                            ClientConnectionItems.Remove(clientKeyRemote);
+                            lock (ClientConnectionItems) ClientConnectionItems.Remove(clientKeyRemote);
                             skt.Close();
                             return;
                         }
                     }
                     catch (Exception ex)
                     {
-                        // Errors from Receive or the handler are logged here, and the loop tries
-                        // again while EnableSocketWatch stays true.
+                        // Errors from Receive (a reset or closed connection) are logged here and
+                        // passed on to the outer catch, which removes and closes the socket and ends
+                        // this thread.
                         NLogHelper.Instance().Error("MainControl_R102S.recieveDataFromClient:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        throw;
                     }
                 }
                 catch (Exception ex)
@@ -357,7 +364,7 @@ namespace R102S_UHF_Reader
                     {
                         if (skt != null)
                         {
-                            ClientConnectionItems.Remove(clientKeyRemote);
+                            lock (ClientConnectionItems) ClientConnectionItems.Remove(clientKeyRemote);
                             skt.Close();
                             skt.Dispose();
                             skt = null;
@@ -385,17 +392,20 @@ namespace R102S_UHF_Reader
             //关闭正在通信的socket
             try
             {
-                if (ClientConnectionItems != null)
+                lock (ClientConnectionItems)
                 {
-                    // Closing the client sockets makes their blocked Receive calls throw in the
-                    // receive threads.
-                    foreach (Socket s in ClientConnectionItems.Values)
+                    if (ClientConnectionItems != null)
                     {
-                        s.Close();
-                        s.Dispose();
+                        // Closing the client sockets makes their blocked Receive calls throw in the
+                        // receive threads, which wait for this lock before they remove their entry.
+                        foreach (Socket s in ClientConnectionItems.Values)
+                        {
+                            s.Close();
+                            s.Dispose();
+                        }
                     }
+                    ClientConnectionItems.Clear();
                 }
-                ClientConnectionItems.Clear();
             }
             catch (Exception ex)
              {
@@ -572,31 +582,36 @@ namespace R102S_UHF_Reader
                         }
 
 
-                        // Tags are matched by exact EPC string. A repeat read adds one to count
-                        // and overwrites rssi, antenna and addition data with the latest values. A
-                        // new EPC starts at count 1.
-                        findTag = list_autoModeTags.Find(t => t.epcId.Equals(epcInfo.epc));
-                        if (findTag != null)
+                        // Client threads and the UI (clear, export) share the list, so each works on
+                        // it under a lock on it.
+                        lock (list_autoModeTags)
                         {
-                            findTag.count += 1;
-                            findTag.rssi = epcInfo.rssi;
-                            findTag.antenna = "" + epcInfo.antId;
-                            findTag.additionData = epcInfo.additionDataHexStr;
-                        }
-                        else
-                        {
-                            SearchCardResponseData data = new SearchCardResponseData();
-                            data.count = 1;
-                            data.epcId = epcInfo.epc;
-                            data.rssi = epcInfo.rssi;
-                            data.antenna = "" + epcInfo.antId;
-                            data.additionData = epcInfo.additionDataHexStr;
+                            // Tags are matched by exact EPC string. A repeat read adds one to count
+                            // and overwrites rssi, antenna and addition data with the latest values. A
+                            // new EPC starts at count 1.
+                            SearchCardResponseData findTag = list_autoModeTags.Find(t => t.epcId.Equals(epcInfo.epc));
+                            if (findTag != null)
+                            {
+                                findTag.count += 1;
+                                findTag.rssi = epcInfo.rssi;
+                                findTag.antenna = "" + epcInfo.antId;
+                                findTag.additionData = epcInfo.additionDataHexStr;
+                            }
+                            else
+                            {
+                                SearchCardResponseData data = new SearchCardResponseData();
+                                data.count = 1;
+                                data.epcId = epcInfo.epc;
+                                data.rssi = epcInfo.rssi;
+                                data.antenna = "" + epcInfo.antId;
+                                data.additionData = epcInfo.additionDataHexStr;
 
-                            list_autoModeTags.Add(data);
+                                list_autoModeTags.Add(data);
+                            }
+                            // This rises once per accepted read, repeats included, and signals the
+                            // grid that it needs a refresh.
+                            needRefresh_autoModeTags++;
                         }
-                        // This rises once per accepted read, repeats included, and signals the
-                        // grid that it needs a refresh.
-                        needRefresh_autoModeTags++;
                     }
                 }
             }
@@ -763,7 +778,7 @@ namespace R102S_UHF_Reader
             {
                 if (list_autoModeTags != null)
                 {
-                    list_autoModeTags.Clear();
+                    lock (list_autoModeTags) list_autoModeTags.Clear();
                 }
                 // A new BindingList is bound around the emptied list so the grid shows the cleared
                 // state. The list object itself is kept, so ReceiveAutoData goes on adding to the
@@ -805,14 +820,17 @@ namespace R102S_UHF_Reader
                 sw.WriteLine("Sort, EPC, Count, Rssi, AdditionalData");
                 string writeStr = "";
                 int i = 1;
-                foreach (SearchCardResponseData data in list_autoModeTags)
+                lock (list_autoModeTags)
                 {
-                    // Sort starts at 1 and each row ends with a trailing comma. The antenna column
-                    // is not exported.
-                    writeStr = String.Format("{0},{1},{2},{3},{4},",
-                        i, data.epcId, data.count, data.rssi, data.additionData);
-                    sw.WriteLine(writeStr);
-                    i++;
+                    foreach (SearchCardResponseData data in list_autoModeTags)
+                    {
+                        // Sort starts at 1 and each row ends with a trailing comma. The antenna column
+                        // is not exported.
+                        writeStr = String.Format("{0},{1},{2},{3},{4},",
+                            i, data.epcId, data.count, data.rssi, data.additionData);
+                        sw.WriteLine(writeStr);
+                        i++;
+                    }
                 }
 
 

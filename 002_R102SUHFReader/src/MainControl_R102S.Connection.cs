@@ -27,7 +27,6 @@ namespace R102S_UHF_Reader
         private int inventoryMode = 0;
         private List<SearchCardResponseData> list_readWriteTags = new List<SearchCardResponseData>();
         private List<SearchCardResponseData> list_autoModeTags = new List<SearchCardResponseData>();
-        private SearchCardResponseData findTag = null;
         private int needRefresh_readWriteTags = 0;
         private int needRefresh_autoModeTags = 0;
         private AutoModeParamResponse autoModelParam = null;

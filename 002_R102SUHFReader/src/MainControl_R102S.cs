@@ -278,28 +278,33 @@ namespace R102S_UHF_Reader
                             NLogHelper.Instance().Info("MainControl_R102S.ReceiveScanData.EpcInfo.标签数据为空:" + responseJson);
                             continue;
                         }
-                        // find current read tags
-                        findTag = list_readWriteTags.Find(t => t.epcId.Equals(epcInfo.epc));
-                        if (findTag != null)
+                        // The receive thread and the UI (clear) share the list, so each works on it
+                        // under a lock on it.
+                        lock (list_readWriteTags)
                         {
-                            findTag.count += 1;
-                            findTag.rssi = epcInfo.rssi;
-                            findTag.antenna = epcInfo.antId + "";
-                            findTag.additionData = epcInfo.additionDataHexStr;
+                            // find current read tags
+                            SearchCardResponseData findTag = list_readWriteTags.Find(t => t.epcId.Equals(epcInfo.epc));
+                            if (findTag != null)
+                            {
+                                findTag.count += 1;
+                                findTag.rssi = epcInfo.rssi;
+                                findTag.antenna = epcInfo.antId + "";
+                                findTag.additionData = epcInfo.additionDataHexStr;
+                            }
+                            else//not exists
+                            {
+                                SearchCardResponseData t = new SearchCardResponseData();
+                                t.count = 1;
+                                t.epcId = epcInfo.epc;
+                                t.rssi = epcInfo.rssi;
+                                t.antenna = epcInfo.antId + "";
+                                t.additionData = epcInfo.additionDataHexStr;
+                                list_readWriteTags.Add(t);
+                            }
+                            // This counter is incremented once per tag in each frame, not once per
+                            // frame, so it counts how many tag updates are waiting to be shown.
+                            needRefresh_readWriteTags++;
                         }
-                        else//not exists
-                        {
-                            SearchCardResponseData t = new SearchCardResponseData();
-                            t.count = 1;
-                            t.epcId = epcInfo.epc;
-                            t.rssi = epcInfo.rssi;
-                            t.antenna = epcInfo.antId + "";
-                            t.additionData = epcInfo.additionDataHexStr;
-                            list_readWriteTags.Add(t);
-                        }
-                        // This counter is incremented once per tag in each frame, not once per
-                        // frame, so it counts how many tag updates are waiting to be shown.
-                        needRefresh_readWriteTags++;
                     }
 
                 }

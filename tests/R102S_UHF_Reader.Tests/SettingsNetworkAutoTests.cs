@@ -2,6 +2,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -226,6 +228,27 @@ namespace R102S_UHF_Reader.Tests
                 SetAuto(app, "rdbAuto_tcpIp", "127.0.0.1", port);
                 Assert.Equal(2, reader.Requests(2003));
                 App.Assert(Listening("127.0.0.1", port), "listening");
+
+                // Four readers report at once, each frame split over two writes and each second
+                // write ending one frame and holding the next whole.
+                string frame = "{\"code\":1001,\"rtCode\":0,\"data\":[" + string.Join(",", Enumerable.Repeat("{\"epc\":\"AA01\"},{\"epc\":\"AA02\"}", 4)) + "]}$";
+                byte[] frames = Encoding.ASCII.GetBytes(frame + frame);
+                Thread[] readers = Enumerable.Range(0, 4).Select(i => new Thread(() =>
+                {
+                    using (TcpClient client = new TcpClient("127.0.0.1", port))
+                    {
+                        for (int k = 0; k < 100; k++)
+                        {
+                            client.GetStream().Write(frames, 0, 30);
+                            Thread.Sleep(1);
+                            client.GetStream().Write(frames, 30, frames.Length - 30);
+                        }
+                    }
+                })).ToArray();
+                foreach (Thread t in readers) t.Start();
+                foreach (Thread t in readers) t.Join();
+                App.Assert(app.WaitUntil(() => app.Get<Label>("lblAuto_freq").Text == "6400", 15000), "every report counted: " + app.Get<Label>("lblAuto_freq").Text);
+                Assert.Equal(2, AutoGrid(app).Rows.Count);
             }
         }
 
