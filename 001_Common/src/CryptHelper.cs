@@ -12,8 +12,12 @@ namespace Common
     {
         private static string getEncryptKey()
         {
-            //自定义密匙
-            string encryptKey = "CHANGEME";
+            //自定义密匙：取自config.ini的[System] EncryptKey，未设置时为原来的默认值
+            string encryptKey = IniHelper.Instance().ReadString("System", "EncryptKey");
+            if (encryptKey.Length == 0)
+            {
+                encryptKey = "CHANGEME";
+            }
 
             if (encryptKey.Length < 8)
             {

@@ -108,6 +108,18 @@ namespace R102S_UHF_Reader.Tests
             string text = "R102S 读写器 配置";
             Assert.NotEqual(text, CryptHelper.Encrypt(text));
             Assert.Equal(text, CryptHelper.Decrypt(CryptHelper.Encrypt(text)));
+            string builtIn = CryptHelper.Encrypt(text);
+            IniHelper.Instance().WriteString("System", "EncryptKey", "site key");
+            try
+            {
+                Assert.NotEqual(builtIn, CryptHelper.Encrypt(text));
+                Assert.Equal(text, CryptHelper.Decrypt(CryptHelper.Encrypt(text)));
+            }
+            finally
+            {
+                IniHelper.Instance().WriteString("System", "EncryptKey", "");
+            }
+            Assert.Equal(builtIn, CryptHelper.Encrypt(text));
 
             NLogHelper.Instance().Info("logged by the test 7f3a");
             string path = Path.Combine(Application.StartupPath, "R102S_UHF_Reader.log");
