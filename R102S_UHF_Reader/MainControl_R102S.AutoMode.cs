@@ -97,8 +97,8 @@ namespace R102S_UHF_Reader
 
         private void stopAuto()
         {
-            // Without a connection nothing is sent. Otherwise a request carrying only code 2006 is
-            // written.
+            // Without a connection nothing is sent. Otherwise a request carrying only the
+            // StopAutoMode code is written.
             if (!connectSuccss)
             {
                 ShowMessageBox("请先连接设备");
@@ -106,7 +106,7 @@ namespace R102S_UHF_Reader
             }
             showStatusMessage("");
             BaseRequest baseRequest = new BaseRequest();
-            baseRequest.code = 2006;
+            baseRequest.code = (int)CmdType.StopAutoMode;
             string jsonStr = JsonConvert.SerializeObject(baseRequest);
             WriteData(jsonStr);
         }
@@ -117,7 +117,7 @@ namespace R102S_UHF_Reader
         }
 
         /// <summary>
-        /// This validates the form and sends code 2004 with the auto-mode settings. Any failed
+        /// This validates the form and sends SetAutoModeParam with the auto-mode settings. Any failed
         /// check shows a message and sends nothing.
         /// </summary>
         private void setAutoParamSettings()
@@ -184,7 +184,7 @@ namespace R102S_UHF_Reader
             }
 
             Request_AutoModeParam autoModeSettings = new Request_AutoModeParam();
-            autoModeSettings.code = 2004;
+            autoModeSettings.code = (int)CmdType.SetAutoModeParam;
             autoModeSettings.data = new AutoModeParamData();
             // Each radio pair maps its first option to 0 and the other to 1: continuous 0 /
             // trigger 1, RS232 0 / TCP 1, low level 0 / high level 1.

@@ -98,7 +98,7 @@ namespace R102S_UHF_Reader
                     //发送读取指令
                     BaseRequest request = new BaseRequest();
                     //设置读取帧信息
-                    request.code = 2003;
+                    request.code = (int)CmdType.GetAutoModeParam;
                     string requestJson = JsonConvert.SerializeObject(request);
                     WriteData(requestJson);
 

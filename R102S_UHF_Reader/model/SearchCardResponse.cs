@@ -71,11 +71,11 @@ namespace R102S_UHF_Reader.model
     }
 
     /// <summary>
-    /// The stop request always sends code 1011, which is 0x03F3, the StopSearch value in CmdType.
+    /// The stop request always sends the StopSearch code.
     /// </summary>
     public class MsgBaseInventoryEpc_Stop
     {
-        public int code = 1011;
+        public int code = (int)CmdType.StopSearch;
 
     }
 
