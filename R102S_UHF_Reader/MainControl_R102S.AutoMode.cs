@@ -47,8 +47,7 @@ namespace R102S_UHF_Reader
             // Invoke, which blocks the caller until the label is set.
             if (lblAuto_time.InvokeRequired)
             {
-                DelegateTagIDsTimer showTagIDsTimer = new DelegateTagIDsTimer(this.showTagIDsTimer);
-                lblAuto_time.Invoke(showTagIDsTimer, new object[]
+                lblAuto_time.Invoke(new DelegateTagIDsTimer(this.showTagIDsTimer), new object[]
                 {
                     mess
                 });
@@ -62,7 +61,6 @@ namespace R102S_UHF_Reader
         /// </summary>
         private void readTagIDsTimer()
         {
-            string TimeMessage = "";
             // The loop runs until enableReadTagIDsThread is cleared. A failed update is logged and
             // the loop carries on.
             while (enableReadTagIDsThread)
@@ -70,11 +68,10 @@ namespace R102S_UHF_Reader
                 try
                 {
                      TimeCount = System.DateTime.Now - TimeNow;
-                     TimeMessage = "";
 
                     // The first line is total elapsed milliseconds, the second is hh:mm:ss. For
                     // example, 3725400 ms shows "3725400" and then "01:02:05".
-                    TimeMessage = "" + Math.Round(TimeCount.TotalMilliseconds);
+                    string TimeMessage = "" + Math.Round(TimeCount.TotalMilliseconds);
                     TimeMessage += "\r\n\n" + String.Format("{0:00}:{1:00}:{2:00}", TimeCount.Hours, TimeCount.Minutes, TimeCount.Seconds);
                     showTagIDsTimer(TimeMessage);
                 }
@@ -140,10 +137,8 @@ namespace R102S_UHF_Reader
                 return;
             }
 
-            string host = "";
-            string port = "";
-            host = this.txtAutoServiceIP.Text.Trim();
-            port = this.txtAutoServicePort.Text.Trim();
+            string host = this.txtAutoServiceIP.Text.Trim();
+            string port = this.txtAutoServicePort.Text.Trim();
             // Host and port are required only for TCP/IP output. The host may be IPv4 or IPv6.
             // Here the port is checked only for being non-empty; StartAutoSocketService parses it
             // as a number.
@@ -333,7 +328,6 @@ namespace R102S_UHF_Reader
                     try
                     {
                         int r = skt.Receive(buffer);//实际接收到的有效字节数
-                        string str = Encoding.ASCII.GetString(buffer, 0, r);
                         // Receive returning 0 means the client closed its side. The entry is
                         // removed and this thread ends.
                         if (r > 0)

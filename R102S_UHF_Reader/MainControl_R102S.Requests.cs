@@ -293,8 +293,7 @@ namespace R102S_UHF_Reader
 
             // A non-numeric length throws FormatException to the caller; in WriteAllParamters that
             // is caught and logged, and nothing is sent.
-            int result = Int32.Parse(this.txt_Ct_EmbededData.Text.Trim()) % 2;
-            if (result != 0)
+            if (Int32.Parse(this.txt_Ct_EmbededData.Text.Trim()) % 2 != 0)
             {
                 this.txt_Ct_EmbededData.Focus();
                 ShowMessageBox("长度格式错误，请输入偶数");
@@ -496,7 +495,7 @@ namespace R102S_UHF_Reader
             showStatusMessage("");
 
             MsgBaseInventoryEpc_Read rMsg = new MsgBaseInventoryEpc_Read();
-            rMsg.code = (short)enum_Request_Code.InventoryEpc;
+            rMsg.code = (int)enum_Request_Code.InventoryEpc;
 
             MsgBaseInventoryEpc baseInventory = new MsgBaseInventoryEpc();
             byte ant = getByte_antennaEnable();
@@ -552,7 +551,7 @@ namespace R102S_UHF_Reader
 
            
             MsgBaseInventoryEpc_Read rMsg = new MsgBaseInventoryEpc_Read();
-            rMsg.code = (short)enum_Request_Code.InventoryEpc;
+            rMsg.code = (int)enum_Request_Code.InventoryEpc;
             MsgBaseInventoryEpc baseInventory = new MsgBaseInventoryEpc();
             byte ant = getByte_antennaEnable();
             if (ant == 0)
@@ -620,7 +619,7 @@ namespace R102S_UHF_Reader
 
 
             MsgBaseInventoryEpc_Stop rMsg = new MsgBaseInventoryEpc_Stop();
-            rMsg.code = (short)enum_Request_Code.InventoryEpcStop;
+            rMsg.code = (int)enum_Request_Code.InventoryEpcStop;
 
             string strJson = Newtonsoft.Json.JsonConvert.SerializeObject(rMsg);
             WriteData(strJson);
@@ -1389,11 +1388,8 @@ namespace R102S_UHF_Reader
             // Only the host address format is checked. The port is only required to be non-empty.
             if (this.rdbAuto_tcpIp.Checked)
             {
-                string automodehostip = "";
-                string automodehostport = "";
-
-                automodehostip = this.txtAutoServiceIP.Text.Trim();
-                automodehostport = this.txtAutoServicePort.Text.Trim();
+                string automodehostip = this.txtAutoServiceIP.Text.Trim();
+                string automodehostport = this.txtAutoServicePort.Text.Trim();
 
                 if (automodehostip.Length == 0)
                 {

@@ -606,8 +606,7 @@ namespace R102S_UHF_Reader
                 //温度，蜂鸣器
                 InvokeIfRequired(this, delegate
                 {
-                    int tempture = model.data.temperature;
-                    txtTempture.Text = tempture + "";
+                    txtTempture.Text = model.data.temperature + "";
                     if (model.data.buzzerEnable == true)
                     {
                         // Index 0 means buzzer on and index 1 means off, and a false value uses
@@ -756,11 +755,10 @@ namespace R102S_UHF_Reader
                 NLogHelper.Instance().Info("MainControl_R102S.showConfig.OutputPower.异常");
                 return;
             }
-            AntennaPowers ap = antennaPowers[0];
             // Only the first antenna's writePower is shown, as a whole number after dividing by
             // 100. For example, 3000 becomes 30, which selects index 30. Results outside 0 to 33
             // leave the selection unchanged.
-            int power = ap.writePower / 100;
+            int power = antennaPowers[0].writePower / 100;
             if (power >= 0 && power <= 33)
             {
                 InvokeIfRequired(this, delegate
