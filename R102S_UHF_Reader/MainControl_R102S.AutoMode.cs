@@ -27,7 +27,7 @@ namespace R102S_UHF_Reader
         private void startContinueTime()
         {
             lblAuto_time.Text = LanguageHelper.GetCurrentLanguage("计时");
-            this.TimeNow = System.DateTime.Now;
+            this.TimeStart = System.DateTime.Now;
             this.enableReadTagIDsThread = true;
             if (readTagIDsTimerThread == null)
             {
@@ -67,7 +67,7 @@ namespace R102S_UHF_Reader
             {
                 try
                 {
-                     TimeCount = System.DateTime.Now - TimeNow;
+                     TimeCount = System.DateTime.Now - TimeStart;
 
                     // The first line is total elapsed milliseconds, the second is hh:mm:ss. For
                     // example, 3725400 ms shows "3725400" and then "01:02:05".
@@ -490,26 +490,26 @@ namespace R102S_UHF_Reader
                 // the '$'.
                 var idxLen = idxEnd - idxStart; //先得到数据长度
 
-                var newtemp = temp.Skip(idxStart).Take(idxLen).ToArray();//截取
+                var frame = temp.Skip(idxStart).Take(idxLen).ToArray();//截取
                 // Only the first frame in temp is handled per call. Bytes after its '$' are not
                 // looked at here.
                 temp.RemoveRange(idxStart, idxEnd - idxStart + 1);//删除
                                                                   //写log
                 NLogHelper.Instance().Info("MainControl_R102S.checkDataAndHandle.经过处理:" + ConvertStructTool.byteToHexStr(
-                    newtemp));
+                    frame));
 
-                string resStr = Encoding.UTF8.GetString(newtemp, 0, newtemp.Length);
+                string resStr = Encoding.UTF8.GetString(frame, 0, frame.Length);
                 NLogHelper.Instance().Info("MainControl_R102S.checkDataAndHandle.收到json:" + resStr);
                 // This only runs when the text does not begin with '{'. The slice runs from the
                 // first '{' through the first '}'. If either brace is missing, or they are out of
                 // order, the text is passed on unchanged.
                 if (!resStr.StartsWith("{"))
                 {
-                    var IdxStart = resStr.IndexOf("{");
-                    var IdxEnd = resStr.IndexOf("}");
-                    if (IdxStart >= 0 && IdxEnd >= 0 && IdxEnd > IdxStart)
+                    var braceStart = resStr.IndexOf("{");
+                    var braceEnd = resStr.IndexOf("}");
+                    if (braceStart >= 0 && braceEnd >= 0 && braceEnd > braceStart)
                     {
-                        resStr = resStr.Substring(IdxStart, IdxEnd - IdxStart + 1);
+                        resStr = resStr.Substring(braceStart, braceEnd - braceStart + 1);
                     }
                     NLogHelper.Instance().Info("MainControl_R102S.checkDataAndHandle.获取json格式，去掉{}前后的数据:" + resStr);
                 }

@@ -32,7 +32,7 @@ namespace R102S_UHF_Reader
         private AutoModeParamResponse autoModelParam = null;
         private bool enableReadTagIDsThread = false;
         private Thread readTagIDsTimerThread = null;
-        private DateTime TimeNow = DateTime.Now;
+        private DateTime TimeStart = DateTime.Now;
         private TimeSpan TimeCount;
         private Socket SocketWatch = null;
         private bool EnableSocketWatch = false;

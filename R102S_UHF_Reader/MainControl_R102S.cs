@@ -29,21 +29,21 @@ namespace R102S_UHF_Reader
             {
                 if (responseJson == null || responseJson.Equals("null")) return;
 
-                var deserialize = JObject.Parse(responseJson);
+                var responseObject = JObject.Parse(responseJson);
                 #region 数据解析
 
 
                 // If rtCode is missing, the indexer returns null and ToString throws, and the
                 // outer catch logs the whole reply. A non-zero code is only logged here, and each
                 // branch below decides for itself whether to stop.
-                string rtCode = deserialize["rtCode"].ToString();
+                string rtCode = responseObject["rtCode"].ToString();
                 if (!rtCode.Equals("0"))
                 {
                     NLogHelper.Instance().Info("MainControl_R102S.ReceiveScanData.异常:" + responseJson);
                 }
                 // If the number has no matching CmdType, the cast still succeeds, no branch
                 // matches, and the reply is ignored with nothing logged.
-                int code = int.Parse(deserialize["code"].ToString());
+                int code = int.Parse(responseObject["code"].ToString());
                 CmdType cmdType = (CmdType)code;
                 if (cmdType == CmdType.HeartBeat)//心跳数据
                 {
