@@ -77,7 +77,7 @@ namespace R102S_UHF_Reader
                 }
                 catch (Exception ex)
                 {
-                    Common.NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.readTagIDsTimer.连续寻卡计时异常:" + ex.Message);
+                    Common.NLogHelper.Instance().Error("MainControl_R102S.readTagIDsTimer.连续寻卡计时异常:" + ex.Message);
                 }
                 finally
                 {
@@ -403,7 +403,7 @@ namespace R102S_UHF_Reader
             }
             catch (Exception ex)
              {
-                NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.closeAutoSocketService.ClientConnectionItems.clear:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                NLogHelper.Instance().Error("MainControl_R102S.closeAutoSocketService.ClientConnectionItems.clear:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }
 
             //关闭监听的socket
@@ -416,7 +416,7 @@ namespace R102S_UHF_Reader
             }
             catch (Exception ex)
             {
-                NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.closeAutoSocketService.SocketWatch.Close:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                NLogHelper.Instance().Error("MainControl_R102S.closeAutoSocketService.SocketWatch.Close:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             // Close and Dispose sit in separate try blocks. If Close fails, Dispose still runs and
             // SocketWatch is still set to null, so a later start can create a new listener.
@@ -431,7 +431,7 @@ namespace R102S_UHF_Reader
             }
             catch (Exception ex)
             {
-                NLogHelper.Instance().Error("TCPConnectDevicesDetailForm.closeAutoSocketService.SocketWatch.Dispose:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                NLogHelper.Instance().Error("MainControl_R102S.closeAutoSocketService.SocketWatch.Dispose:" + ex.Message + " At Time " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             }
         }
         #endregion
