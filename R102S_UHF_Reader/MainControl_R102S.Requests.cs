@@ -568,7 +568,7 @@ namespace R102S_UHF_Reader
             WriteData(strJson);
 
             // Filter, read/write, lock and kill are disabled while a continuous search runs.
-            // Nothing in this file enables them again.
+            // The StopSearch reply enables them again.
             EnableReadWriteFilter(false);
         }
 

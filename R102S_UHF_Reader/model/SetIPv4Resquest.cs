@@ -4,7 +4,7 @@ namespace R102S_UHF_Reader.model
 
 
     /// <summary>
-    /// MsgSetIPv4 is defined outside these files.
+    /// The IPv4 settings travel in "data" as a MsgSetIPv4.
     /// </summary>
     public class SetIPv4Resquest : BaseRequest
     {
