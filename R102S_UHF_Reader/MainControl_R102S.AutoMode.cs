@@ -245,7 +245,7 @@ namespace R102S_UHF_Reader
                         // be an address of this machine, otherwise Bind throws and the catch below
                         // shows the local-IP hint.
                         IPAddress ip = IPAddress.Parse(host);
-                        IPEndPoint point = new IPEndPoint(ip, int.Parse(port));
+                        IPEndPoint point = new IPEndPoint(ip, portInt);
                         SocketWatch = new Socket(ip.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                         // ReuseAddress lets the port be bound again soon after a previous listener
                         // on it was closed.
